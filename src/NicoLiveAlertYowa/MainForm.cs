@@ -23,6 +23,9 @@ namespace NicoLiveAlertYowa
 
         bool checkedSleep = false;
 
+        // 終了処理中か。MonoのApplication.ExitはFormClosingを再び発生させ、終了処理に戻ってくるため
+        bool exiting = false;
+
         INIControl iniControl;
 
         NotifyController notifyController;
@@ -379,6 +382,11 @@ namespace NicoLiveAlertYowa
 
         private void CloseToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (exiting)
+            {
+                return;
+            }
+            exiting = true;
             // Size and position are saved only in the normal state, so minimized or maximized
             // bounds are never stored.
             if (WindowState == FormWindowState.Normal)
