@@ -84,7 +84,7 @@ namespace NicoLiveAlertYowa.Tests
         /// </summary>
         protected static void announce(string lv)
         {
-            Assert.True(new LiveNicoAPI.HTTPGet().Get("http://127.0.0.1:8642/announce/" + lv, 5000).ok);
+            Assert.True(new LiveNicoAPI.HTTPGet().Get(Environment.GetEnvironmentVariable("http_proxy") + "/announce/" + lv, 5000).ok);
         }
 
         private static string findStubs()
