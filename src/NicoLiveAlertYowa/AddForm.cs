@@ -36,7 +36,10 @@ namespace NicoLiveAlertYowa
                 messageLabel.Text = "co" + id + " は登録済みです。";
                 return;
             }
-            config.communityList.Add(id, new CommunityInformation());
+            lock (config.communityList)
+            {
+                config.communityList.Add(id, new CommunityInformation());
+            }
             config.CommunityListChange();
             config.CommunityCheckRequest();
             Close();

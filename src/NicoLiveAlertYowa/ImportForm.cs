@@ -39,7 +39,10 @@ namespace NicoLiveAlertYowa
                 if (community.StartsWith("co") && int.TryParse(community.Substring(2), out id)
                     && !config.communityList.ContainsKey(id))
                 {
-                    config.communityList.Add(id, new CommunityInformation());
+                    lock (config.communityList)
+                    {
+                        config.communityList.Add(id, new CommunityInformation());
+                    }
                 }
             }
             config.CommunityListChange();

@@ -82,6 +82,8 @@ namespace NicoLiveAlertYowa
                     // Keeps the stored name of a listed community in step with the name sent in
                     // the latest start notice.
                     config.communityList[id].communityName = (string)lvInfo[4];
+                    // With the name known, the owner lookup can mark an owner it could not find.
+                    config.CommunityCheckRequest();
                 }
             }
             // Every notice goes into the history, even when popups are turned off.
@@ -245,11 +247,14 @@ namespace NicoLiveAlertYowa
         private void deleteCommunityButton_Click(object sender, EventArgs e)
         {
             Configure config = Configure.Instance;
-            foreach (ListViewItem item in communityList.SelectedItems)
+            lock (config.communityList)
             {
-                // Item text is "co" plus the id, so the first two characters are dropped to get
-                // the key.
-                config.communityList.Remove(int.Parse(item.Text.Substring(2)));
+                foreach (ListViewItem item in communityList.SelectedItems)
+                {
+                    // Item text is "co" plus the id, so the first two characters are dropped to get
+                    // the key.
+                    config.communityList.Remove(int.Parse(item.Text.Substring(2)));
+                }
             }
             config.CommunityListChange();
         }
@@ -292,26 +297,36 @@ namespace NicoLiveAlertYowa
         {
             Configure config = Configure.Instance;
             // Starts at 1 so the first pass runs. Passes repeat until one finds no owner still
-            // marked "???".
+            // marked "???" that this run has not looked up yet.
             int count = 1;
+            HashSet<int> tried = new HashSet<int>();
             while (count != 0)
             {
                 count = 0;
                 for (int i = 0; i < config.communityList.Count; i++)
                 {
                     int id = 0, third = 0;
-                    // Dictionary keys cannot be indexed, so this walks them to find the i-th key.
-                    foreach (int becomeID in config.communityList.Keys)
+                    CommunityInformation info;
+                    // The list is changed on the UI thread, so it is read under its lock.
+                    lock (config.communityList)
                     {
-                        if (i == third)
+                        // Dictionary keys cannot be indexed, so this walks them to find the i-th key.
+                        foreach (int becomeID in config.communityList.Keys)
                         {
-                            id = becomeID;
+                            if (i == third)
+                            {
+                                id = becomeID;
+                                break;
+                            }
+                            third++;
+                        }
+                        // Entries deleted since the count was read end the pass.
+                        if (!config.communityList.TryGetValue(id, out info))
+                        {
                             break;
                         }
-                        third++;
                     }
-                    CommunityInformation info = config.communityList[id];
-                    if (info.communityOwner == "???")
+                    if (info.communityOwner == "???" && tried.Add(id))
                     {
                         // Waits one second before each request, so requests go out at most once
                         // per second.
@@ -345,7 +360,7 @@ namespace NicoLiveAlertYowa
                             backgroundWorker.ReportProgress(0, id);
                         }
                         // After one lookup the pass ends and the next pass starts again from the
-                        // first entry.
+                        // first entry not yet looked up.
                         break;
                     }
                 }

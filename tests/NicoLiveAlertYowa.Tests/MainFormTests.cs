@@ -38,16 +38,20 @@ namespace NicoLiveAlertYowa.Tests
         public void OwnerLookupFillsOwnersFromCommunityPages()
         {
             Configure config = Configure.Instance;
+            // The stand-in has no page for co99: the lookup goes past it and then ends.
+            config.communityList[99] = new CommunityInformation();
             config.communityList[1] = new CommunityInformation();
             config.communityList[3] = new CommunityInformation();
             config.communityList[5] = new CommunityInformation { communityName = "オーナーのいない会" };
             new INIControl().Save();
             MainForm form = startMainForm();
             Assert.True(waitFor(() => config.communityList[5].communityOwner != "???", 15000));
+            Assert.True(waitFor(() => !field<System.ComponentModel.BackgroundWorker>(form, "backgroundWorker").IsBusy, 5000));
+            Assert.Equal("???", config.communityList[99].communityOwner);
             Assert.Equal("テスト主", config.communityList[1].communityOwner);
             Assert.Equal("(非公開コミュ)", config.communityList[3].communityOwner);
             Assert.Equal("(取得失敗)", config.communityList[5].communityOwner);
-            Assert.True(waitFor(() => control<ListView>(form, "communityList").Items[0].SubItems[2].Text == "テスト主", 2000));
+            Assert.True(waitFor(() => control<ListView>(form, "communityList").Items[1].SubItems[2].Text == "テスト主", 2000));
         }
 
         [Fact]
