@@ -16,15 +16,15 @@ namespace LiveNicoAPI
         private NullSplitter nullSplitter = new NullSplitter();
 
         /// <summary>
-        /// Starts as an empty delegate so d can be invoked without a null check even when no
-        /// LineRead handler is attached.
+        /// Starts as an empty delegate so lineRead can be invoked without a null check even when
+        /// no LineRead handler is attached.
         /// </summary>
-        private EventHandler<ReadEventArgs> d = delegate(object s, ReadEventArgs e) { };
+        private EventHandler<ReadEventArgs> lineRead = delegate(object s, ReadEventArgs e) { };
 
         public event EventHandler<ReadEventArgs> LineRead
         {
-            add { d += value; }
-            remove { d -= value; }
+            add { lineRead += value; }
+            remove { lineRead -= value; }
         }
 
         public void OnAdded(object sender, EventArgs e)
@@ -39,7 +39,7 @@ namespace LiveNicoAPI
                 args.oneLine = System.Text.Encoding.UTF8.GetString(read);
                 if (args.oneLine != null)
                 {
-                    d(this, args);
+                    lineRead(this, args);
                 }
             }
             // Removes only the bytes the splitter reports as consumed, so a trailing string
