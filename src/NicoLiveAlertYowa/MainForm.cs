@@ -305,20 +305,20 @@ namespace NicoLiveAlertYowa
                 count = 0;
                 for (int i = 0; i < config.communityList.Count; i++)
                 {
-                    int id = 0, third = 0;
+                    int id = 0, position = 0;
                     CommunityInformation info;
                     // The list is changed on the UI thread, so it is read under its lock.
                     lock (config.communityList)
                     {
                         // Dictionary keys cannot be indexed, so this walks them to find the i-th key.
-                        foreach (int becomeID in config.communityList.Keys)
+                        foreach (int key in config.communityList.Keys)
                         {
-                            if (i == third)
+                            if (i == position)
                             {
-                                id = becomeID;
+                                id = key;
                                 break;
                             }
-                            third++;
+                            position++;
                         }
                         // Entries deleted since the count was read end the pass.
                         if (!config.communityList.TryGetValue(id, out info))
@@ -373,10 +373,10 @@ namespace NicoLiveAlertYowa
             Configure config = Configure.Instance;
             if (config.communityList.ContainsKey(id))
             {
-                string index = "co" + id.ToString();
+                string itemText = "co" + id.ToString();
                 foreach (ListViewItem item in communityList.Items)
                 {
-                    if (item.Text == index)
+                    if (item.Text == itemText)
                     {
                         // Sub-item 2 is the owner column, after id and name.
                         item.SubItems[2].Text = config.communityList[id].communityOwner;
